@@ -167,7 +167,7 @@ namespace EvaGrup {
                 Ninos Nino = new Ninos();
                 Adolescentes Adulto = new Adolescentes();
 
-                string nombre = Util.ObtenerNombre(_alumno[1]);
+                string nombreAlumno = Util.ObtenerNombre(_alumno[1]);
                 string sexo = "";
 
                 if(_sexo == 1){
@@ -250,7 +250,7 @@ namespace EvaGrup {
 
                 ws.Cells[_fila, 2].Value = correlativo;
                 ws.Cells[_fila, 3].Value = _rut;
-                ws.Cells[_fila, 4].Value = nombre;
+                ws.Cells[_fila, 4].Value = nombreAlumno;
                 ws.Cells[_fila, 5].Value = sexo;
                 ws.Cells[_fila, 6].Value = fecha_nac;
                 ws.Cells[_fila, 7].Value = fecha_eva;

@@ -134,7 +134,7 @@ namespace EvaGrup
             // FileMode.Create overwrites an existing file at destino. If the file is locked by a
             // viewer, the exception is raised here, outside any try block.
             writer = PdfWriter.GetInstance(doc, new FileStream(destino, FileMode.Create));
-            writer.AddViewerPreference(PdfName.PICKTRAYBYPDFSIZE, PdfBoolean.PDFTRUE);
+            writer.AddViewerPreference(PdfName.Picktraybypdfsize, PdfBoolean.Pdftrue);
 
             main.CambiarTexto("Obteniendo los datos del establecimiento...");
             // datosEstablecimiento is indexed by position further down: 1 is the name, 3 and 4 are
@@ -181,7 +181,7 @@ namespace EvaGrup
             cell.HorizontalAlignment = 1;
             table.AddCell(cell);
             doc.Add(table);
-            doc.Add(Chunk.NEWLINE);
+            doc.Add(Chunk.Newline);
 
             // The absent listing is a separate flow. It writes its column header once, lists the
             // rows and returns early, so none of the evaluation code below runs.
@@ -1213,7 +1213,7 @@ namespace EvaGrup
                 table.AddCell(cell);
                 doc.Add(table);
 
-                doc.Add(Chunk.NEWLINE);
+                doc.Add(Chunk.Newline);
 
                 PdfPTable table2 = new PdfPTable(7);
                 table2.SpacingBefore = 20f;
@@ -1449,7 +1449,7 @@ namespace EvaGrup
                 table.AddCell(cell);
                 doc.Add(table);
 
-                doc.Add(Chunk.NEWLINE);
+                doc.Add(Chunk.Newline);
 
                 PdfPTable table2 = new PdfPTable(7);
                 table2.SpacingBefore = 20f;
@@ -1755,7 +1755,7 @@ namespace EvaGrup
                 table.AddCell(cell);
 
                 doc.Add(table);
-                doc.Add(Chunk.NEWLINE);
+                doc.Add(Chunk.Newline);
 
                 PdfPTable table2 = new PdfPTable(2);
                 table2.SpacingBefore = 20f;

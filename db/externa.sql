@@ -1,0 +1,5 @@
+CREATE TABLE Establecimiento (Id INTEGER PRIMARY KEY, Nombre VARCHAR(255), Director VARCHAR(255), Direccion VARCHAR(255), Comuna VARCHAR(255), Telefono VARCHAR(50));
+CREATE TABLE Profesores (Id INTEGER PRIMARY KEY, Nombre VARCHAR(255), Correo VARCHAR(255), Rut VARCHAR(20));
+CREATE TABLE Cursos (Id INTEGER PRIMARY KEY, Nombre VARCHAR(255), ProfesorId INTEGER);
+CREATE TABLE Alumnos (Id INTEGER PRIMARY KEY, CursoId INTEGER, Numero INTEGER, Nombre VARCHAR(255), Rut VARCHAR(12), Dv VARCHAR(1), Sexo INTEGER, Nacimiento VARCHAR(10), Codigo VARCHAR(50), Correo VARCHAR(255), Clave VARCHAR(255), Ingreso VARCHAR(10), Evaluacion VARCHAR(10), Peso DOUBLE, Talla DOUBLE);
+INSERT INTO Establecimiento VALUES (1, 'Establecimiento', '', '', '', '');
