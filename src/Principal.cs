@@ -212,7 +212,10 @@ namespace EvaGrup
             {
                 string[] NombreSplit = con.RutaExterna.Split('\\');
                 string nombrec = NombreSplit[NombreSplit.Length - 1].Split('.')[0];
-                MessageBox.Show("¿Desea eliminar todos los datos guardados en la base de datos '" + nombrec + "'? Esta operación no se puede deshacer.", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (MessageBox.Show("¿Desea eliminar todos los datos guardados en la base de datos '" + nombrec + "'? Esta operación no se puede deshacer.", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && con.LimpiarDatos())
+                {
+                    CargarInformacion();
+                }
             }
         }
 

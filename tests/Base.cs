@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 
 namespace EvaGrup.Tests
 {
@@ -22,6 +26,27 @@ namespace EvaGrup.Tests
         public static string Externa()
         {
             return Crear("externa.sql", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mdb"));
+        }
+
+        /// <summary>
+        /// Runs accion on this thread, answering every message box it shows with respuesta; gives their texts.
+        /// </summary>
+        public static List<string> Responder(DialogResult respuesta, Action accion)
+        {
+            var textos = new List<string>();
+            var tipo = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm");
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == tipo).ToList())
+                {
+                    textos.Add((string)tipo.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.DialogResult = respuesta;
+                }
+            };
+            timer.Start();
+            try { accion(); } finally { timer.Dispose(); }
+            return textos;
         }
 
         public static void Interna()
