@@ -1,7 +1,19 @@
+using System;
 using System.Windows.Forms;
 
 namespace EvaGrup
 {
-    // PENDIENTE #6
-    public class Acerca : Form { }
+    public partial class Acerca : Form
+    {
+        public Acerca()
+        {
+            InitializeComponent();
+            lblVersion.Text += " " + Application.ProductVersion;
+        }
+
+        private void btnCerrar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
 }

@@ -1,7 +1,11 @@
-using System.Windows.Forms;
-
 namespace EvaGrup
 {
-    // PENDIENTE #6
-    class Versiones { public string Version, Enlace; }
+    /// <summary>
+    /// The version service's JSON: the latest published version and the link to download it.
+    /// </summary>
+    class Versiones
+    {
+        public string Version { get; set; }
+        public string Enlace { get; set; }
+    }
 }
