@@ -21,17 +21,8 @@ namespace EvaGrup.Tests
         // Guardar on a shown dialog; returns how many MessageBoxes it raised (each one is closed).
         static int Guardar(Form f)
         {
-            int avisos = 0;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form m in Application.OpenForms)
-                    if (m.GetType().Name == "MessageBoxForm") { avisos++; m.Close(); break; }
-            };
             f.Show();
-            t.Start();
-            Invocar(f, "btnGuardar_Click");
-            t.Dispose();
+            int avisos = Base.Responder(DialogResult.OK, () => Invocar(f, "btnGuardar_Click")).Count;
             f.Dispose();
             return avisos;
         }
