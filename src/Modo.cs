@@ -1,7 +1,21 @@
+using System;
 using System.Windows.Forms;
 
 namespace EvaGrup
 {
-    // PENDIENTE #5
-    public class Modo : Form { }
+    /// <summary>
+    /// Grupos' help picture: what each entry mode is for.
+    /// </summary>
+    public partial class Modo : Form
+    {
+        public Modo()
+        {
+            InitializeComponent();
+        }
+
+        private void btnCerrar_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
 }
