@@ -18,7 +18,6 @@ namespace EvaGrup
             con.RutaExterna = ruta;
             this.Text = "Lista completa: " + con.NombreCurso(idCurso);
             Estilos.dgv(gridAlumnos);
-            gridAlumnos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             foreach (string col in new[] { "Número", "Nombre", "RUT", "Sexo", "Nacimiento", "Edad", "Código", "Correo", "Clave del correo", "Ingreso", "Evaluación", "Peso", "Talla" })
                 gridAlumnos.Columns.Add(col, col);
             foreach (KeyValuePair<string, string> item in con.ListaAlumnos(idCurso))
@@ -30,8 +29,9 @@ namespace EvaGrup
                 bool evaluado = d[4] != "00-00-0000";
                 DateTime fecha = evaluado ? DateTime.ParseExact(d[4], "dd-MM-yyyy", CultureInfo.InvariantCulture) : DateTime.Today;
                 gridAlumnos.Rows.Add(d[0], d[1], d[8], d[2] == "1" ? "Masculino" : "Femenino", d[3], Util.ObtenerEdad(nacimiento, fecha), d[7], a[7], a[8],
-                    a[6], evaluado ? d[4] : "", d[5], d[6]);
+                    DateTime.ParseExact(a[6], "yyyy-MM-dd", CultureInfo.InvariantCulture).ToString("dd-MM-yyyy"), evaluado ? d[4] : "", d[5], d[6]);
             }
+            gridAlumnos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
         }
     }
 }

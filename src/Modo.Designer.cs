@@ -25,13 +25,13 @@ namespace EvaGrup
             // lblTexto
             // 
             this.lblTexto.Location = new System.Drawing.Point(20, 20);
-            this.lblTexto.Size = new System.Drawing.Size(560, 360);
+            this.lblTexto.Size = new System.Drawing.Size(560, 250);
             this.lblTexto.Text = "MODO COMPLETO: para ingresar o modificar todos los datos de un integrante: número de lista, nombre, RUT, sexo, fecha de nacimiento, código, correo y su clave, fecha de evaluación, peso y talla.\r\n\r\nMODO IDENTIFICACIÓN: para ingresar o modificar sólo los datos que identifican al integrante: número de lista, nombre, RUT, sexo y fecha de nacimiento. Sirve para cargar la lista del grupo antes de medir.\r\n\r\nMODO ANTROPOMÉTRICO: con el botón CONTINUAR recorre a los integrantes del grupo en el orden de la lista, uno a uno, para registrar la fecha de evaluación, el peso y la talla. Quien queda sin peso ni talla se omite (ausente).";
             this.lblTexto.Name = "lblTexto";
             // 
             // btnCerrar
             // 
-            this.btnCerrar.Location = new System.Drawing.Point(461, 390);
+            this.btnCerrar.Location = new System.Drawing.Point(461, 280);
             this.btnCerrar.Size = new System.Drawing.Size(119, 37);
             this.btnCerrar.Text = "&Cerrar";
             this.btnCerrar.UseVisualStyleBackColor = true;
@@ -43,7 +43,7 @@ namespace EvaGrup
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.ClientSize = new System.Drawing.Size(600, 440);
+            this.ClientSize = new System.Drawing.Size(600, 330);
             this.Controls.Add(this.lblTexto);
             this.Controls.Add(this.btnCerrar);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
