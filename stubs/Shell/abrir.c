@@ -11,15 +11,11 @@
 #include <sys/stat.h>
 
 static int activo;
-static int (*real_access)(const char *, int);
-static int (*real_stat)(const char *, struct stat *);
-static int (*real_execve)(const char *, char *const[], char *const[]);
+/* The real calls, looked up on first use: other libraries may call them before this one starts. */
+#define REAL(f) ((__typeof__(&f))dlsym(RTLD_NEXT, #f))
 
 __attribute__((constructor)) static void iniciar(void)
 {
-    real_access = dlsym(RTLD_NEXT, "access");
-    real_stat = dlsym(RTLD_NEXT, "stat");
-    real_execve = dlsym(RTLD_NEXT, "execve");
     char exe[4096];
     ssize_t n = readlink("/proc/self/exe", exe, sizeof exe - 1);
     if (n > 0) {
@@ -51,7 +47,7 @@ static const char *enlace(const char *ruta)
 static int documento(const char *ruta)
 {
     struct stat st;
-    return activo && ruta && real_stat(ruta, &st) == 0 && S_ISREG(st.st_mode) && !(st.st_mode & 0111);
+    return activo && ruta && REAL(stat)(ruta, &st) == 0 && S_ISREG(st.st_mode) && !(st.st_mode & 0111);
 }
 
 int access(const char *ruta, int modo)
@@ -59,8 +55,8 @@ int access(const char *ruta, int modo)
     if (enlace(ruta))
         return 0;
     if ((modo & X_OK) && documento(ruta))
-        return real_access(ruta, modo & ~X_OK);
-    return real_access(ruta, modo);
+        return REAL(access)(ruta, modo & ~X_OK);
+    return REAL(access)(ruta, modo);
 }
 
 int stat(const char *ruta, struct stat *st)
@@ -70,7 +66,7 @@ int stat(const char *ruta, struct stat *st)
         st->st_mode = S_IFREG | 0755;
         return 0;
     }
-    return real_stat(ruta, st);
+    return REAL(stat)(ruta, st);
 }
 
 int execve(const char *ruta, char *const argv[], char *const envp[])
@@ -80,7 +76,7 @@ int execve(const char *ruta, char *const argv[], char *const envp[])
         destino = ruta;
     if (destino) {
         char *const args[] = { "xdg-open", (char *)destino, NULL };
-        return real_execve("/usr/bin/xdg-open", args, envp);
+        return REAL(execve)("/usr/bin/xdg-open", args, envp);
     }
-    return real_execve(ruta, argv, envp);
+    return REAL(execve)(ruta, argv, envp);
 }
