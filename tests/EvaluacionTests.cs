@@ -3,6 +3,8 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using OfficeOpenXml;
 using Xunit;
 
 namespace EvaGrup.Tests
@@ -121,6 +123,38 @@ namespace EvaGrup.Tests
             Assert.Equal(("Ausente", "", "", 0.0), (n.ESTADO, n.CANAL_PT, n.CRECIMIENTO, n.PROM_PE));
             var a = Adolescente(0, 140, 130, 0);
             Assert.Equal(("Ausente", "", "", 0.0), (a.ESTADO, a.CANAL_IMC, a.CRECIMIENTO, a.PROM_TE));
+        }
+    }
+
+    [Collection("ui")]
+    public class InformeExcelTests
+    {
+        [Fact]
+        public void ElInformeExcelMuestraEstadosCanalesYPorcentajes()
+        {
+            var con = new Conexion { RutaExterna = Base.Externa() };
+            con.AgregarCurso("Mixto", 0);
+            // 6-month girl at the medians, 48-month boy far under his weight for height, 10-year girl far over p95.
+            var datos = new[] { (0, new DateTime(2023, 12, 30), 7.3, 65.7), (1, new DateTime(2020, 6, 30), 12.0, 103.0), (0, new DateTime(2014, 6, 30), 60.0, 140.0) };
+            for (int i = 0; i < datos.Length; i++)
+                con.GuardarMedicion(con.GuardarAlumno(0, 1, i + 1, "Integrante " + i, "", "", datos[i].Item1, datos[i].Item2, "", "", ""), "2024-06-30", datos[i].Item3, datos[i].Item4);
+            var destino = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (var p = new Principal())
+            {
+                Assert.NotEqual(IntPtr.Zero, p.Handle); // Invoke needs the handle; Show would also run Load
+                // EXCEL reports progress through Invoke, so it runs apart while this thread pumps messages; the box
+                // shown when the workbook cannot be opened afterwards (Process.Start) is answered.
+                var t = new Thread(() => new EXCEL(p, con.RutaExterna, destino, 0, 0, 0, 0, 0, true));
+                Base.Responder(DialogResult.OK, () => { t.Start(); while (!t.Join(10)) Application.DoEvents(); });
+            }
+            using (var ep = new ExcelPackage(new FileInfo(destino)))
+            {
+                var ws = ep.Workbook.Worksheets[1];
+                Func<int, object[]> fila = r => new[] { 13, 14, 17, 18, 19, 20 }.Select(c => ws.Cells[r, c].Value is double d ? Math.Round(d, 3) : ws.Cells[r, c].Value).ToArray();
+                Assert.Equal(new object[] { "-1 a +1 DE", "OMS P/E", 1.0, 1.0, "Normal", "Normal" }, fila(7));
+                Assert.Equal(new object[] { "<= -2 DE", "OMS P/T", 0.741, 0.997, "Desnutrición", "Normal" }, fila(8));
+                Assert.Equal(new object[] { ">= p95", "CDC/IMC", 1.813, 1.013, "Obesidad Severa", "Normal" }, fila(9));
+            }
         }
     }
 }
