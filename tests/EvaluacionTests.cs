@@ -142,10 +142,10 @@ namespace EvaGrup.Tests
             using (var p = new Principal())
             {
                 Assert.NotEqual(IntPtr.Zero, p.Handle); // Invoke needs the handle; Show would also run Load
-                // EXCEL reports progress through Invoke, so it runs apart while this thread pumps messages; the box
-                // shown when the workbook cannot be opened afterwards (Process.Start) is answered.
+                // EXCEL reports progress through Invoke, so it runs apart while this thread pumps messages; it shows
+                // no box when the workbook is saved and opened (Process.Start).
                 var t = new Thread(() => new EXCEL(p, con.RutaExterna, destino, 0, 0, 0, 0, 0, true));
-                Base.Responder(DialogResult.OK, () => { t.Start(); while (!t.Join(10)) Application.DoEvents(); });
+                Assert.Empty(Base.Responder(DialogResult.OK, () => { t.Start(); while (!t.Join(10)) Application.DoEvents(); }));
             }
             using (var ep = new ExcelPackage(new FileInfo(destino)))
             {
