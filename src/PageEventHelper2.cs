@@ -1,7 +1,8 @@
-using System.Windows.Forms;
-
 namespace EvaGrup
 {
-    // PENDIENTE #7
-    class PageEventHelper2 : iTextSharp.text.pdf.PdfPageEventHelper { }
+    /// <summary>
+    /// Footer of the portrait list of members without evaluation; the same footer, placed on the
+    /// narrower page by its width.
+    /// </summary>
+    class PageEventHelper2 : PageEventHelper { }
 }
