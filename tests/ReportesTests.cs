@@ -48,8 +48,7 @@ namespace EvaGrup.Tests
 
         /// <summary>
         /// Runs the export on a background STA thread while this (UI) thread pumps the Invokes and
-        /// answers its message boxes; gives their texts. (Mono 6.8 here throws on Process.Start of
-        /// a document, so PDF and EXCEL show their error box after the file is written.)
+        /// answers its message boxes; gives their texts.
         /// </summary>
         static List<string> Correr(ThreadStart export)
         {
@@ -67,7 +66,7 @@ namespace EvaGrup.Tests
         string Pdf(int tipo, int ausentes, bool resumen)
         {
             string destino = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            Correr(() => new PDF(main, ruta, destino, tipo, 0, 0, ausentes, 0, resumen));
+            Assert.Empty(Correr(() => new PDF(main, ruta, destino, tipo, 0, 0, ausentes, 0, resumen)));
             return destino;
         }
 
@@ -163,7 +162,7 @@ namespace EvaGrup.Tests
             Control<ComboBox>("cboxEstado").SelectedIndex = 1;
             Control<CheckBox>("chkResumen").Checked = false;
             string destino = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            Esperar((Thread)typeof(Selector).GetMethod("Generar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { destino }));
+            Assert.Empty(Esperar((Thread)typeof(Selector).GetMethod("Generar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { destino })));
             Assert.True(s.IsDisposed);
             string t = Texto(destino);
             Assert.Contains("EVALUACIÓN NUTRICIONAL PARA KINDER A", t);
@@ -178,7 +177,7 @@ namespace EvaGrup.Tests
         public void ExcelYRespaldo()
         {
             string xlsx = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            Correr(() => new EXCEL(main, ruta, xlsx, 0, 0, 0, 0, 0, true));
+            Assert.Empty(Correr(() => new EXCEL(main, ruta, xlsx, 0, 0, 0, 0, 0, true)));
             using (var ep = new ExcelPackage(new FileInfo(xlsx)))
             {
                 Assert.Equal(new[] { "CUARTO B", "KINDER A" }, ep.Workbook.Worksheets.Select(w => w.Name).OrderBy(n => n));
