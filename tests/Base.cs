@@ -13,6 +13,15 @@ namespace EvaGrup.Tests
     /// </summary>
     static class Base
     {
+        const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// A private field of a form or object; Llamar calls a private method, Clic a handler.
+        /// </summary>
+        public static T Campo<T>(object o, string n) => (T)o.GetType().GetField(n, Privado).GetValue(o);
+        public static object Llamar(object o, string n, params object[] args) => o.GetType().GetMethod(n, Privado).Invoke(o, args);
+        public static void Clic(object o, string n) => Llamar(o, n, o, EventArgs.Empty);
+
         static readonly string Db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "db");
 
         public static string Crear(string script, string ruta)
@@ -40,7 +49,7 @@ namespace EvaGrup.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType() == tipo).ToList())
                 {
-                    textos.Add((string)tipo.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    textos.Add(Campo<string>(f, "msgbox_text"));
                     f.DialogResult = respuesta;
                 }
             };

@@ -3,19 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static EvaGrup.Tests.Base;
 
 namespace EvaGrup.Tests
 {
     [Collection("ui")]
     public class ConexionTests
     {
-        static object Campo(object o, string n) => o.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Llamar(object o, string n) => o.GetType().GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-        static string Texto(Principal p, string n) => ((Label)Campo(p, n)).Text;
+        static string Texto(Principal p, string n) => Campo<Label>(p, n).Text;
 
         static List<string> List(IEnumerable<string> e) => e.ToList();
 
@@ -38,18 +36,18 @@ namespace EvaGrup.Tests
             var ruta = Muestra().RutaExterna;
             using (var p = new Principal())
             {
-                var con = (Conexion)Campo(p, "con");
+                var con = Campo<Conexion>(p, "con");
                 Assert.True(con.CompruebaDatos(ruta));
                 con.RutaExterna = ruta;
-                p.GetType().GetMethod("CargarInformacion", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, null);
+                Llamar(p, "CargarInformacion");
                 Assert.Equal("ESTABLECIMIENTO", Texto(p, "lblNombre"));
                 Assert.Equal("Cantidad de individuos: 3", Texto(p, "lblAlumnos"));
                 Assert.Equal("Cantidad de grupos: 2", Texto(p, "lblGrupos"));
                 Assert.Equal("Cantidad de encargados: 1", Texto(p, "lblProfesores"));
 
-                Base.Responder(DialogResult.No, () => Llamar(p, "MenuLimpiar_Click"));
+                Base.Responder(DialogResult.No, () => Clic(p, "MenuLimpiar_Click"));
                 Assert.Equal("Cantidad de individuos: 3", Texto(p, "lblAlumnos"));
-                var textos = Base.Responder(DialogResult.Yes, () => Llamar(p, "MenuLimpiar_Click"));
+                var textos = Base.Responder(DialogResult.Yes, () => Clic(p, "MenuLimpiar_Click"));
                 Assert.StartsWith("¿Desea eliminar todos los datos guardados en la base de datos", textos[0]);
                 Assert.Equal("Cantidad de individuos: 0", Texto(p, "lblAlumnos"));
                 Assert.Equal("Cantidad de grupos: 0", Texto(p, "lblGrupos"));
@@ -76,8 +74,8 @@ namespace EvaGrup.Tests
             using (var c = new Config())
             {
                 c.Show();
-                var inst = (DataGridView)Campo(c, "gridInstituciones");
-                var prof = (DataGridView)Campo(c, "gridProfesionales");
+                var inst = Campo<DataGridView>(c, "gridInstituciones");
+                var prof = Campo<DataGridView>(c, "gridProfesionales");
                 Assert.Equal("Mi Institución", inst.Rows[0].Cells[1].Value);
                 Assert.Equal("SI", inst.Rows[0].Cells["Activa"].FormattedValue);
                 Assert.Equal("Mi Profesional", prof.Rows[0].Cells[1].Value);

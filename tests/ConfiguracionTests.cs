@@ -1,28 +1,25 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Xunit;
+using static EvaGrup.Tests.Base;
 
 namespace EvaGrup.Tests
 {
     [Collection("ui")]
     public class ConfiguracionTests
     {
-        const BindingFlags F = BindingFlags.NonPublic | BindingFlags.Instance;
-        static T Campo<T>(object o, string n) => (T)o.GetType().GetField(n, F).GetValue(o);
         static void Escribir(Form f, string n, string texto) => Campo<TextBox>(f, n).Text = texto;
-        static void Invocar(object o, string n) => o.GetType().GetMethod(n, F).Invoke(o, n.EndsWith("_Click") ? new object[] { o, EventArgs.Empty } : null);
 
         // Guardar on a shown dialog; returns how many MessageBoxes it raised (each one is closed).
         static int Guardar(Form f)
         {
             f.Show();
-            int avisos = Base.Responder(DialogResult.OK, () => Invocar(f, "btnGuardar_Click")).Count;
+            int avisos = Base.Responder(DialogResult.OK, () => Clic(f, "btnGuardar_Click")).Count;
             f.Dispose();
             return avisos;
         }
@@ -32,7 +29,7 @@ namespace EvaGrup.Tests
             using (var p = new Principal())
             {
                 p.CreateControl();
-                Invocar(p, "CargarConfiguracion");
+                Llamar(p, "CargarConfiguracion");
                 return new[] { Campo<Label>(p, "lblDefault1").Text, Campo<Label>(p, "lblDefault2").Text };
             }
         }

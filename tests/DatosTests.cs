@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static EvaGrup.Tests.Base;
 
 namespace EvaGrup.Tests
 {
@@ -12,9 +12,7 @@ namespace EvaGrup.Tests
     [Collection("ui")]
     public class DatosTests
     {
-        static T C<T>(object o, string n) => (T)o.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Click(object o, string n) => o.GetType().GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-        static void Poner(object o, string n, string v) => C<Control>(o, n).Text = v;
+        static void Poner(object o, string n, string v) => Campo<Control>(o, n).Text = v;
         static string[] Campos(string[] d, params int[] i) => i.Select(x => d[x]).ToArray();
 
         static Conexion Grupo()
@@ -50,18 +48,18 @@ namespace EvaGrup.Tests
             f.Show();
             Poner(f, "txtNombre", "Luis Soto");
             Poner(f, "txtRut", "12.345.678-5");
-            C<ComboBox>(f, "cboSexo").SelectedIndex = 1;
-            C<DateTimePicker>(f, "dtpNacimiento").Value = new DateTime(2019, 3, 15);
+            Campo<ComboBox>(f, "cboSexo").SelectedIndex = 1;
+            Campo<DateTimePicker>(f, "dtpNacimiento").Value = new DateTime(2019, 3, 15);
             Poner(f, "txtCodigo", "A1");
             Poner(f, "txtCorreo", "l@x.cl");
             Poner(f, "txtClave", "k");
-            var ev = C<DateTimePicker>(f, "dtpEvaluacion");
+            var ev = Campo<DateTimePicker>(f, "dtpEvaluacion");
             ev.Checked = true;
             ev.Value = new DateTime(2024, 6, 30);
-            Assert.Equal("Edad: 5 años, 3 meses y 15 días. (63 meses)", C<Label>(f, "lblEdad").Text);
+            Assert.Equal("Edad: 5 años, 3 meses y 15 días. (63 meses)", Campo<Label>(f, "lblEdad").Text);
             Poner(f, "txtPeso", "18,5");
             Poner(f, "txtTalla", "104.2");
-            Click(f, "btnGuardar_Click");
+            Clic(f, "btnGuardar_Click");
             Assert.True(f.IsDisposed);
 
             Assert.Equal(new[] { "1", "Luis Soto", "0", "15-03-2019", "30-06-2024", "18.5", "104.2", "A1", "12.345.678-5" }, con.DatosAlumnoPorId(1));
@@ -76,10 +74,10 @@ namespace EvaGrup.Tests
             con.GuardarMedicion(1, "2024-01-10", 15, 99);
             var f = new Alumnos2(1, 1, con.RutaExterna);
             f.Show();
-            Assert.Equal("Eva", C<TextBox>(f, "txtNombre").Text);
+            Assert.Equal("Eva", Campo<TextBox>(f, "txtNombre").Text);
             Poner(f, "txtNombre", "Eva Díaz");
             Poner(f, "txtRut", "11111111-1");
-            Click(f, "btnGuardar_Click");
+            Clic(f, "btnGuardar_Click");
             Assert.True(f.IsDisposed);
 
             Assert.Equal(new[] { "3", "Eva Díaz", "0", "02-05-2021", "10-01-2024", "15", "99", "C9", "11.111.111-1" }, con.DatosAlumnoPorId(1));
@@ -96,7 +94,7 @@ namespace EvaGrup.Tests
                 f.Show();
                 for (int i = 0; i < valores.Length; i += 2)
                     Poner(f, valores[i], valores[i + 1]);
-                Click(f, boton);
+                Clic(f, boton);
                 Assert.False(f.IsDisposed);
                 f.Dispose();
             }
@@ -121,16 +119,16 @@ namespace EvaGrup.Tests
             con.GuardarAlumno(0, 1, 1, "Ana", "", "", 0, new DateTime(2019, 1, 1), "", "", "");
             var f = new Antropometrico(1, con.RutaExterna);
             f.Show();
-            Assert.Equal("Ana", C<Label>(f, "lblNombre").Text);
-            C<DateTimePicker>(f, "dtpEvaluacion").Value = new DateTime(2024, 6, 30);
-            Assert.Equal("5 años, 5 meses y 29 días. (66 meses)", C<Label>(f, "lblEdad").Text);
+            Assert.Equal("Ana", Campo<Label>(f, "lblNombre").Text);
+            Campo<DateTimePicker>(f, "dtpEvaluacion").Value = new DateTime(2024, 6, 30);
+            Assert.Equal("5 años, 5 meses y 29 días. (66 meses)", Campo<Label>(f, "lblEdad").Text);
             Poner(f, "txtPeso", "15,5");
             Poner(f, "txtTalla", "100");
-            Click(f, "btnGuardar_Click");
-            Assert.Equal("Bea", C<Label>(f, "lblNombre").Text);
+            Clic(f, "btnGuardar_Click");
+            Assert.Equal("Bea", Campo<Label>(f, "lblNombre").Text);
             Poner(f, "txtPeso", "20");
             Poner(f, "txtTalla", "110.5");
-            Click(f, "btnGuardar_Click");
+            Clic(f, "btnGuardar_Click");
             Assert.True(f.IsDisposed);
 
             Assert.Equal(new[] { "30-06-2024", "15.5", "100" }, Campos(con.DatosAlumnoPorId(2), 4, 5, 6));
@@ -147,7 +145,7 @@ namespace EvaGrup.Tests
             using (var f = new Completa(1, con.RutaExterna))
             {
                 f.Show();
-                var g = C<DataGridView>(f, "gridAlumnos");
+                var g = Campo<DataGridView>(f, "gridAlumnos");
                 Assert.Equal(2, g.Rows.Count);
                 Assert.Equal(new object[] { "1", "Luis", "12.345.678-5", "Masculino", "15-03-2019", "5 años, 3 meses y 15 días. (63 meses)", "A1", "l@x.cl", "k",
                     DateTime.Today.ToString("dd-MM-yyyy"), "30-06-2024", "18.5", "104.2" }, g.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
@@ -163,9 +161,9 @@ namespace EvaGrup.Tests
             using (var c = new Cursos2(0, ruta))
             {
                 c.Show();
-                Dialogo<Profesor>(p => { Poner(p, "txtNombre", "Ana"); Poner(p, "txtRut", "123456785"); Click(p, "btnAceptar_Click"); },
-                    () => Click(c, "btnAgregarProfe_Click"));
-                Assert.Equal(2, C<ComboBox>(c, "cboxProfesores").Items.Count);
+                Dialogo<Profesor>(p => { Poner(p, "txtNombre", "Ana"); Poner(p, "txtRut", "123456785"); Clic(p, "btnAceptar_Click"); },
+                    () => Clic(c, "btnAgregarProfe_Click"));
+                Assert.Equal(2, Campo<ComboBox>(c, "cboxProfesores").Items.Count);
             }
             Assert.Equal(new[] { "1", "Ana", "", "12.345.678-5" }, con.ProfesorPorId(1));
             con.GuardarProfesor(0, "Bea", "", "");
@@ -174,16 +172,16 @@ namespace EvaGrup.Tests
             using (var f = new Profesores(ruta))
             {
                 f.Show();
-                var g = C<DataGridView>(f, "gridProfesores");
+                var g = Campo<DataGridView>(f, "gridProfesores");
                 Assert.Equal(new object[] { "Ana", "Bea" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 string nombre = null;
-                Dialogo<Profesor>(p => { nombre = p.Controls["txtNombre"].Text; Poner(p, "txtCorreo", "ana@x.cl"); Click(p, "btnAceptar_Click"); },
-                    () => Click(f, "btnModificar_Click"));
+                Dialogo<Profesor>(p => { nombre = p.Controls["txtNombre"].Text; Poner(p, "txtCorreo", "ana@x.cl"); Clic(p, "btnAceptar_Click"); },
+                    () => Clic(f, "btnModificar_Click"));
                 Assert.Equal("Ana", nombre);
                 Assert.Equal("ana@x.cl", g.Rows[0].Cells[2].Value);
 
                 g.CurrentCell = g[1, 1];
-                var textos = Base.Responder(DialogResult.Yes, () => Click(f, "btnEliminar_Click"));
+                var textos = Base.Responder(DialogResult.Yes, () => Clic(f, "btnEliminar_Click"));
                 Assert.Equal("¿Desea eliminar a Bea? Sus grupos quedarán sin encargado", Assert.Single(textos));
                 Assert.Equal(1, g.Rows.Count);
             }

@@ -1,6 +1,6 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static EvaGrup.Tests.Base;
 
 namespace EvaGrup.Tests
 {
@@ -14,11 +14,11 @@ namespace EvaGrup.Tests
             using (var p = new Principal())
             {
                 p.CreateControl();
-                typeof(Principal).GetMethod("Principal_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p, new object[] { p, System.EventArgs.Empty });
-                Label Campo(string n) => (Label)typeof(Principal).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
-                Assert.Equal("Institución por defecto: MI INSTITUCIÓN", Campo("lblDefault1").Text);
-                Assert.Equal("Profesional por defecto: MI PROFESIONAL", Campo("lblDefault2").Text);
-                Assert.Equal("Versión: 1.0.0", Campo("lblVersion").Text);
+                Clic(p, "Principal_Load");
+                string Texto(string n) => Campo<Label>(p, n).Text;
+                Assert.Equal("Institución por defecto: MI INSTITUCIÓN", Texto("lblDefault1"));
+                Assert.Equal("Profesional por defecto: MI PROFESIONAL", Texto("lblDefault2"));
+                Assert.Equal("Versión: 1.0.0", Texto("lblVersion"));
             }
         }
     }

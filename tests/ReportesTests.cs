@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using OfficeOpenXml;
 using Xunit;
+using static EvaGrup.Tests.Base;
 
 namespace EvaGrup.Tests
 {
@@ -155,14 +155,14 @@ namespace EvaGrup.Tests
         {
             var s = new Selector("Establecimiento", ruta, main);
             s.Show();
-            T Control<T>(string n) => (T)typeof(Selector).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
+            T Control<T>(string n) => Campo<T>(s, n);
             Control<ComboBox>("cboxGrupo").SelectedValue = kinder.ToString();
             Control<ComboBox>("cboxEdad").SelectedIndex = 1;
             Control<ComboBox>("cboxSexo").SelectedIndex = 2;
             Control<ComboBox>("cboxEstado").SelectedIndex = 1;
             Control<CheckBox>("chkResumen").Checked = false;
             string destino = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            Assert.Empty(Esperar((Thread)typeof(Selector).GetMethod("Generar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { destino })));
+            Assert.Empty(Esperar((Thread)Llamar(s, "Generar", destino)));
             Assert.True(s.IsDisposed);
             string t = Texto(destino);
             Assert.Contains("EVALUACIÓN NUTRICIONAL PARA KINDER A", t);
