@@ -30,7 +30,7 @@ namespace EvaGrup
             if (ids.Length == 0)
             {
                 MessageBox.Show("El grupo no tiene integrantes", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                BeginInvoke(new Action(Close));
+                DialogResult = DialogResult.Cancel;
             }
         }
 
