@@ -46,6 +46,9 @@ namespace EvaGrup
         private void Cursos2_Load(object sender, EventArgs e)
         {
             LlenarListadoProfesores();
+            // Al modificar, el encargado actual del curso queda seleccionado.
+            if (!agregar)
+                cboxProfesores.SelectedValue = con.ProfesorPorIdCurso(idCurso).ToString();
         }
 
         private void LlenarListadoProfesores()
@@ -60,12 +63,15 @@ namespace EvaGrup
         {
             Profesor nuevoProfesor = new Profesor(0, con.RutaExterna);
             nuevoProfesor.ShowDialog();
+            nuevoProfesor.Dispose();
             this.LlenarListadoProfesores();
         }
 
         private void btnAceptar_Click(object sender, EventArgs e)
         {
-            if (txtNombreCurso.Text.Length > 0){
+            if (cboxProfesores.SelectedItem == null)
+                MessageBox.Show("Falta seleccionar el encargado del curso", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            else if (txtNombreCurso.Text.Length > 0){
                 //Agregar
                 if (agregar)
                 {

@@ -168,6 +168,22 @@ namespace EvaGrup.Tests
             Assert.Equal(new[] { "1", "Ana", "", "12.345.678-5" }, con.ProfesorPorId(1));
             con.GuardarProfesor(0, "Bea", "", "");
             con.ModificarCurso(1, "Kinder", 2);
+            using (var c = new Cursos2(1, ruta))
+            {
+                c.Show();
+                Poner(c, "txtNombreCurso", "Kinder B");
+                Clic(c, "btnAceptar_Click");
+                Assert.True(c.IsDisposed);
+            }
+            Assert.Equal(new[] { "Kinder B", "2" }, new[] { con.NombreCurso(1), con.ProfesorPorIdCurso(1).ToString() });
+            using (var c = new Cursos2(0, ruta))
+            {
+                c.Show();
+                Poner(c, "txtNombreCurso", "Kinder C");
+                Campo<ComboBox>(c, "cboxProfesores").SelectedIndex = -1;
+                Assert.Equal(new[] { "Falta seleccionar el encargado del curso" }, Base.Responder(DialogResult.OK, () => Clic(c, "btnAceptar_Click")));
+                Assert.False(c.IsDisposed);
+            }
 
             using (var f = new Profesores(ruta))
             {
