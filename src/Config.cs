@@ -119,6 +119,7 @@ namespace EvaGrup
         {
             Institucion nuevaInstitucion = new Institucion(0);
             nuevaInstitucion.ShowDialog();
+            nuevaInstitucion.Dispose();
             this.Config_Load(sender, e);
         }
 
@@ -132,6 +133,7 @@ namespace EvaGrup
 
                 Institucion modificarInstitucion = new Institucion(idInst);
                 modificarInstitucion.ShowDialog();
+                modificarInstitucion.Dispose();
                 this.Config_Load(sender, e);
             }
             catch (Exception)
@@ -157,6 +159,7 @@ namespace EvaGrup
             }
             catch (Exception)
             {
+                MessageBox.Show("Falta seleccionar una institución.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion
@@ -170,7 +173,9 @@ namespace EvaGrup
 
                 Profesional nuevaProfesional = new Profesional(true, idInst);
                 nuevaProfesional.ShowDialog();
-                this.Config_Load(sender, e);
+                nuevaProfesional.Dispose();
+                // Only this institution's list is reloaded, so it stays on screen.
+                gridInstituciones_CellDoubleClick(sender, null);
             }
             catch (Exception)
             {
@@ -186,11 +191,12 @@ namespace EvaGrup
 
                 Profesional modificarProfesional = new Profesional(false, idProfesional);
                 modificarProfesional.ShowDialog();
-                this.Config_Load(sender, e);
+                modificarProfesional.Dispose();
+                gridInstituciones_CellDoubleClick(sender, null);
             }
             catch (Exception)
             {
-
+                MessageBox.Show("Falta seleccionar un profesional.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
 
         }
@@ -211,6 +217,7 @@ namespace EvaGrup
             }
             catch (Exception)
             {
+                MessageBox.Show("Falta seleccionar un profesional.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion
