@@ -24,10 +24,12 @@ namespace EvaGrup
 
         /// <summary>
         /// Also used as the refresh after dialogs and deletes. It rebuilds both columns and rows,
-        /// so the selection always goes back to the first group.
+        /// then selects again the group that was selected (the first one on opening) and lists its
+        /// members.
         /// </summary>
         private void Grupos_Load(object sender, EventArgs e)
         {
+            int fila = gridCursos.CurrentCell == null ? 0 : gridCursos.CurrentCell.RowIndex;
             Estilos.dgv(gridCursos);
             Estilos.dgv(gridAlumnos);
 
@@ -60,10 +62,11 @@ namespace EvaGrup
                 // Column 1 is used because column 0 is hidden, and a hidden cell cannot become the
                 // current cell. With no groups this throws, leaving CurrentCell null, and the
                 // other handlers then fall into their catch blocks.
-                gridCursos.CurrentCell = gridCursos[1, 0];
+                gridCursos.CurrentCell = gridCursos[1, Math.Min(fila, gridCursos.Rows.Count - 1)];
                 gridCursos.Select();
             }
             catch (Exception) { }
+            gridCursos_CellClick(sender, null);
         }
 
         private void btnAgregarCurso_Click(object sender, EventArgs e)
@@ -71,6 +74,7 @@ namespace EvaGrup
             // An id of 0 opens the dialog for a new group.
             Cursos2 cursos = new Cursos2(0, con.RutaExterna);
             cursos.ShowDialog();
+            cursos.Dispose();
             Grupos_Load(sender, e);
         }
 
@@ -82,6 +86,7 @@ namespace EvaGrup
                 int idCurs = int.Parse(gridCursos.Rows[pos].Cells[0].FormattedValue.ToString());
                 Cursos2 cursos = new Cursos2(idCurs, con.RutaExterna);
                 cursos.ShowDialog();
+                cursos.Dispose();
                 Grupos_Load(sender, e);
             }
             catch (Exception)
@@ -128,6 +133,8 @@ namespace EvaGrup
                 {
                     Alumnos alumno = new Alumnos(0, idCurs, con.RutaExterna);
                     alumno.ShowDialog();
+                    alumno.Dispose();
+                    Grupos_Load(sender, e);
 
                     // gridCursos_CellClick ignores its arguments and always reads
                     // gridCursos.CurrentCell. These args only satisfy the signature.
@@ -139,6 +146,8 @@ namespace EvaGrup
                 {
                     Alumnos2 alumno = new Alumnos2(0, idCurs, con.RutaExterna);
                     alumno.ShowDialog();
+                    alumno.Dispose();
+                    Grupos_Load(sender, e);
 
                     DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
                     gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
@@ -158,6 +167,7 @@ namespace EvaGrup
                         {
                             Antropometrico alumnos = new Antropometrico(idCurs, con.RutaExterna);
                             alumnos.ShowDialog();
+                            alumnos.Dispose();
 
                             DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
                             gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
@@ -170,7 +180,10 @@ namespace EvaGrup
 
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                MessageBox.Show("Debe seleccionar un grupo");
+            }
         }
 
         /// <summary>
@@ -193,6 +206,7 @@ namespace EvaGrup
 
                         Alumnos alumno = new Alumnos(idA, idCurs, con.RutaExterna);
                         alumno.ShowDialog();
+                        alumno.Dispose();
 
                         DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
                         gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
@@ -215,6 +229,7 @@ namespace EvaGrup
 
                         Alumnos2 alumno = new Alumnos2(idA, idCurs, con.RutaExterna);
                         alumno.ShowDialog();
+                        alumno.Dispose();
 
                         DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
                         gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
@@ -243,8 +258,7 @@ namespace EvaGrup
                 {
                     if (con.BorrarAlumno(idA, nombreA))
                     {
-                        // Reloading refreshes the head count but reselects the first group, so the
-                        // member list shown next belongs to the first row.
+                        // Reloading refreshes the head count and keeps this group selected.
                         Grupos_Load(sender, e);
 
                         DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(0, pos);
@@ -312,8 +326,12 @@ namespace EvaGrup
                 int idCurs = int.Parse(gridCursos.Rows[pos].Cells[0].FormattedValue.ToString());
                 Completa completa = new Completa(idCurs, con.RutaExterna);
                 completa.ShowDialog();
+                completa.Dispose();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                MessageBox.Show("Debe seleccionar un grupo");
+            }
             
         }
 
@@ -321,6 +339,7 @@ namespace EvaGrup
         {
             Modo modo = new Modo();
             modo.ShowDialog();
+            modo.Dispose();
         }
 
         private void ComboModo_SelectedIndexChanged(object sender, EventArgs e)
@@ -359,9 +378,10 @@ namespace EvaGrup
 
                         Alumnos alumno = new Alumnos(idA, idCurs, con.RutaExterna);
                         alumno.ShowDialog();
+                        alumno.Dispose();
 
-                        // Reloading first brings the selection back to the first group. The member
-                        // list refreshed next is that group's list.
+                        // Reloading keeps this group selected, and the member list refreshed next
+                        // is its list.
                         Grupos_Load(sender, e);
                         DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
                         gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
@@ -384,6 +404,7 @@ namespace EvaGrup
 
                         Alumnos2 alumno = new Alumnos2(idA, idCurs, con.RutaExterna);
                         alumno.ShowDialog();
+                        alumno.Dispose();
 
                         Grupos_Load(sender, e);
                         DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
