@@ -231,11 +231,16 @@ namespace EvaGrup
             var edad = "";
             if (Year == 1)
             {
-                edad += "1 año, ";
+                edad += "1 año";
             }
             else if (Year > 1)
             {
-                edad += Year + " años, ";
+                edad += Year + " años";
+            }
+
+            if (Year > 0 && Month > 0)
+            {
+                edad += ", ";
             }
 
             if (Month == 1)
@@ -253,11 +258,11 @@ namespace EvaGrup
             }
             else if (Day == 1)
             {
-                edad += " y 1 día.";
+                edad += (edad.Length > 0 ? " y " : "") + "1 día.";
             }
             else if (Day > 1)
             {
-                edad += " y " + Day + " días.";
+                edad += (edad.Length > 0 ? " y " : "") + Day + " días.";
             }
 
             Util.edadmeses = edadmeses;
