@@ -293,9 +293,9 @@ namespace EvaGrup
                     {
                         try
                         {
-                            // The file name ends with the short date in the current culture's
-                            // format.
-                            string NombreCompleto = "EXCEL PARA " + Nombre_Establecimiento.ToUpper() + " " + DateTime.Now.ToShortDateString();
+                            // The file name ends with the date with dashes, as slashes would be
+                            // taken for folders.
+                            string NombreCompleto = "EXCEL PARA " + Nombre_Establecimiento.ToUpper() + " " + DateTime.Now.ToString("dd-MM-yyyy");
                             SaveFileDialog Dialogo = new SaveFileDialog();
                             Dialogo.Filter = "Archivos Excel (*.xls)|*.xlsx";
                             Dialogo.Title = "Guardar excel";

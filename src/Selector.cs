@@ -46,7 +46,7 @@ namespace EvaGrup
             SaveFileDialog Dialogo = new SaveFileDialog();
             Dialogo.Filter = "Archivos PDF (*.pdf)|*.pdf";
             Dialogo.Title = "Guardar PDF";
-            Dialogo.FileName = "PDF PARA " + Nombre_Establecimiento.ToUpper() + " " + DateTime.Now.ToShortDateString();
+            Dialogo.FileName = "PDF PARA " + Nombre_Establecimiento.ToUpper() + " " + DateTime.Now.ToString("dd-MM-yyyy");
             if (Dialogo.ShowDialog(this) == DialogResult.OK)
                 Generar(Path.GetFullPath(Dialogo.FileName));
         }
