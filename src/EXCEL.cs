@@ -41,6 +41,7 @@ namespace EvaGrup {
                     main.CambiarTexto("Error: no hay datos para procesar");
                     MessageBox.Show("No existen grupos para procesar para el establecimiento seleccionado.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     main.Finalizar();
+                    ep.Dispose();
                     return;
                 }
                 AgregarHoja(main, con.NombreCurso(cod), i, cod);
@@ -57,6 +58,7 @@ namespace EvaGrup {
                 MessageBox.Show("Error al guardar el archivo Excel. " +
                                 "Pruebe cambiando la ruta en donde esta dejando el archivo o cierrelo si lo tiene abierto.", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            ep.Dispose();
         }
 
         private void AgregarHoja(Principal main, string nombre, int numero, int cod){
@@ -209,7 +211,7 @@ namespace EvaGrup {
                 string nut = "Ausente", estado = "", crec = "";
 
                 if(_mdias[0] < 12){
-                    if(_talla >= 45 && _talla <= 110){
+                    if(_peso > 0 && _talla >= 45 && _talla <= 110){
                         Nino.EVALUAR_NINO_0_A_11_MESES(_peso, _talla, _mdias[0], _sexo);
                         _canal_peso_talla = Nino.CANAL_PT;
                         _criterio = Nino.CRITERIO;
@@ -222,7 +224,7 @@ namespace EvaGrup {
                         crec = Nino.CRECIMIENTO;
                     }
                 }else if(_mdias[0] >= 12 && _mdias[0] <= 60){
-                    if(_talla >= 65 && _talla <= 120){
+                    if(_peso > 0 && _talla >= 65 && _talla <= 120){
                         Nino.EVALUAR_NINO_12_60_MESES(_peso, _talla, _mdias[0], _sexo);
                         _canal_peso_talla = Nino.CANAL_PT;
                         _criterio = Nino.CRITERIO;
@@ -234,7 +236,7 @@ namespace EvaGrup {
                         estado = nut;
                         crec = Nino.CRECIMIENTO;
                     }
-                }else if(_mdias[0] > 60 && _mdias[0] <= 228){
+                }else if(_mdias[0] > 60 && _mdias[0] <= 228 && _peso > 0 && _talla > 0){
                     Adulto.EVALUAR_IMC(_peso, _talla, _mdias[0], _sexo);
                     Adulto.EVALUAR_TALLA(_talla, _mdias[0], _sexo);
                     _canal_peso_talla = Adulto.CANAL_IMC;

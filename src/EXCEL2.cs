@@ -173,6 +173,7 @@ namespace EvaGrup
             catch {
                 MessageBox.Show("Error al guardar el archivo. Pruebe cambiando la ruta en donde esta dejando el archivo o cierrelo si lo tiene abierto.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            ep.Dispose();
         }
     }
 }

@@ -147,7 +147,8 @@ namespace EvaGrup
             }
             else
             {
-                Titulo = "EVALUACIÓN NUTRICIONAL PARA " + con.NombreCurso(OpcTipo).ToUpper();
+                // Mode -1 covers every group, so it takes the establishment's name.
+                Titulo = "EVALUACIÓN NUTRICIONAL PARA " + (OpcTipo == -1 ? datosEstablecimiento[1] : con.NombreCurso(OpcTipo)).ToUpper();
             }
             // This check comes after the title choice above and overrides it, so the absent
             // listing always carries the establishment-wide title, whatever OpcTipo is.
@@ -285,13 +286,14 @@ namespace EvaGrup
                     doc.Close();
                     writer.Close();
                     Process.Start(destino);
-                    // On success the method returns here, so the shared summary and close code at
-                    // the end is reached only by modes 0 and single-group.
+                    // The method returns here, and after the error below, so the shared summary
+                    // and close code at the end is reached only by modes 0 and single-group.
                     return;
                 }
                 catch (Exception f)
                 {
                     MessageBox.Show(f.Message, "Error al guardar el archivo PDF", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             else if (OpcTipo == 0)
@@ -302,10 +304,11 @@ namespace EvaGrup
                 {
                     int curso = int.Parse(kvp.Key.ToString());
                     others++;
-                    // With no groups at all, mode 0 stops before the document is closed and shows
-                    // a warning.
+                    // With no groups at all, mode 0 closes the document with its title only and
+                    // shows a warning.
                     if (curso == 0)
                     {
+                        doc.Close();
                         main.CambiarTexto("Error: no hay datos para procesar");
                         MessageBox.Show("No existen grupos para procesar para el establecimiento seleccionado.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         main.Finalizar();
@@ -676,27 +679,27 @@ namespace EvaGrup
                     String str_EST_NUT = "";
                     String str_EST_CREC = "";
                     // Starts as "Ausente". It stays that way unless an age band below runs an
-                    // evaluation, so out-of-range heights and ages above 228 months appear as not
-                    // evaluated.
+                    // evaluation, so a missing weight, out-of-range heights and ages above 228
+                    // months appear as not evaluated.
                     String str_Tratamiento = "Ausente";
-                    // Under 12 months, a weight-for-age evaluation runs only if the height is
-                    // between 45 and 110 cm.
+                    // Under 12 months, a weight-for-age evaluation runs only if there is a weight
+                    // and the height is between 45 and 110 cm.
                     if (dias < 12)
                     {
-                        if (talla >= 45 && talla <= 110)
+                        if (peso > 0 && talla >= 45 && talla <= 110)
                         {
                             EvaNino.EVALUAR_NINO_0_A_11_MESES(peso, talla, dias, sexo);
 
                             str_Canal = EvaNino.CANAL_PE;
                             str_Criterio = EvaNino.CRITERIO;
 
-                            String aux = EvaNino.PROM_PE.ToString();
+                            String aux = EvaNino.PROM_PE.ToString().Replace(',', '.');
                             // Pads whole values with ".0", as in the weight column: "8" becomes
                             // "8.0", and a two-character height like "75" becomes "75.0".
                             if (aux.Length == 1)
                                 aux = aux + ".0";
 
-                            String aux2 = EvaNino.PROM_TE.ToString();
+                            String aux2 = EvaNino.PROM_TE.ToString().Replace(',', '.');
                             if (aux2.Length == 2)
                                 aux2 = aux2 + ".0";
 
@@ -704,7 +707,7 @@ namespace EvaGrup
                             str_PROM_TE = aux2;
                             // The percentage of adequacy compares the raw stored weight and height
                             // with the expected values. The stored strings are non-empty here,
-                            // because a height in range was already required.
+                            // because a weight and a height in range were already required.
                             str_ADEC_PESO = Util.ObtenerPorcentaje(Double.Parse(datosAlumno[5], System.Globalization.CultureInfo.InvariantCulture), EvaNino.PROM_PE) + "%";
                             str_ADEC_TALLA = Util.ObtenerPorcentaje(Double.Parse(datosAlumno[6], System.Globalization.CultureInfo.InvariantCulture), EvaNino.PROM_TE) + "%";
                             str_Tratamiento = EvaNino.ESTADO;
@@ -715,19 +718,19 @@ namespace EvaGrup
                     else if (dias >= 12 && dias <= 60)
                     {
                         // From 12 to 60 months the weight-for-height channel is shown, and again
-                        // only if the height is between 65 and 120 cm.
-                        if (talla >= 65 && talla <= 120)
+                        // only if there is a weight and the height is between 65 and 120 cm.
+                        if (peso > 0 && talla >= 65 && talla <= 120)
                         {
                             EvaNino.EVALUAR_NINO_12_60_MESES(peso, talla, dias, sexo);
 
                             str_Canal = EvaNino.CANAL_PT;
                             str_Criterio = EvaNino.CRITERIO;
 
-                            String aux = EvaNino.PROM_PE.ToString();
+                            String aux = EvaNino.PROM_PE.ToString().Replace(',', '.');
                             if (aux.Length == 1)
                                 aux = aux + ".0";
 
-                            String aux2 = EvaNino.PROM_TE.ToString();
+                            String aux2 = EvaNino.PROM_TE.ToString().Replace(',', '.');
                             if (aux2.Length == 2)
                                 aux2 = aux2 + ".0";
 
@@ -740,7 +743,7 @@ namespace EvaGrup
                             str_EST_CREC = EvaNino.CRECIMIENTO;
                         }
                     }
-                    else if (dias > 60 && dias <= 228)
+                    else if (dias > 60 && dias <= 228 && peso > 0 && talla > 0)
                     {
                         EvaAdolescente.EVALUAR_IMC(peso, talla, dias, sexo);
                         EvaAdolescente.EVALUAR_TALLA(talla, dias, sexo);
@@ -1423,6 +1426,7 @@ namespace EvaGrup
 
                 MemoryStream mems1 = new MemoryStream();
                 g1.grafo.SaveImage(mems1, ChartImageFormat.Png);
+                g1.Dispose();
                 // GetBuffer returns the stream's internal array, which can be longer than the PNG
                 // written into it.
                 Image img1 = Image.GetInstance(mems1.GetBuffer());
@@ -1677,6 +1681,7 @@ namespace EvaGrup
 
                 MemoryStream mems2 = new MemoryStream();
                 grafico2.grafo.SaveImage(mems2, ChartImageFormat.Png);
+                grafico2.Dispose();
                 Image img2 = Image.GetInstance(mems2.GetBuffer());
                 img2.Alignment = 1;//0=Izq, 1=Centro, 2=Derecha				
                 img2.Border = 15;
@@ -1791,6 +1796,7 @@ namespace EvaGrup
 
                 MemoryStream mems1 = new MemoryStream();
                 g1.grafo.SaveImage(mems1, ChartImageFormat.Png);
+                g1.Dispose();
                 Image img1 = Image.GetInstance(mems1.GetBuffer());
                 img1.Alignment = 1;//0=Izq, 1=Centro, 2=Derecha				
                 img1.Border = 15;

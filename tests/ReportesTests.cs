@@ -15,7 +15,8 @@ namespace EvaGrup.Tests
     /// <summary>
     /// The three exports run from behind the key check, as its menus run them, on a sample
     /// database: group KINDER A (two measured under 5, one unmeasured, one measured older) and
-    /// CUARTO B (two measured older, one unmeasured). Measures are far from the cut-offs.
+    /// CUARTO B (two measured older, one unmeasured, one older with height only). Measures are far
+    /// from the cut-offs.
     /// </summary>
     [Collection("ui")]
     public class ReportesTests : IDisposable
@@ -34,7 +35,7 @@ namespace EvaGrup.Tests
             kinder = int.Parse(cursos.First(c => c.Value == "KINDER A").Key);
             cuarto = int.Parse(cursos.First(c => c.Value == "CUARTO B").Key);
             void Alumno(int curso, int n, string nombre, int sexo, DateTime nace, double peso, double talla) =>
-                con.GuardarMedicion(con.GuardarAlumno(0, curso, n, nombre, "", "", sexo, nace, "", "", ""), peso > 0 ? "2024-03-15" : null, peso, talla);
+                con.GuardarMedicion(con.GuardarAlumno(0, curso, n, nombre, "", "", sexo, nace, "", "", ""), peso + talla > 0 ? "2024-03-15" : null, peso, talla);
             Alumno(kinder, 1, "TOMAS SOTO", 1, new DateTime(2020, 3, 15), 16.5, 103);   // 48 months, normal
             Alumno(kinder, 2, "ANA ROJAS", 0, new DateTime(2020, 9, 15), 19.5, 98);     // 42 months, obese
             Alumno(kinder, 3, "EVA DIAZ", 0, new DateTime(2021, 1, 10), 0, 0);
@@ -42,6 +43,7 @@ namespace EvaGrup.Tests
             Alumno(cuarto, 1, "PEDRO VERA", 1, new DateTime(2015, 3, 15), 29, 133);     // 9 years, normal
             Alumno(cuarto, 2, "SOFIA LARA", 0, new DateTime(2015, 3, 15), 40, 133);     // 9 years, obese
             Alumno(cuarto, 3, "JUAN MORA", 1, new DateTime(2014, 6, 1), 0, 0);
+            Alumno(cuarto, 4, "RAUL PINO", 1, new DateTime(2015, 3, 15), 0, 130);      // not evaluated
         }
 
         public void Dispose() => main.Dispose();
@@ -130,6 +132,7 @@ namespace EvaGrup.Tests
             Assert.Contains("EVALUACIÓN NUTRICIONAL PARA CUARTO B", t);
             Assert.Contains("SOFIA LARA", t);
             Assert.Contains("JUAN MORA", t);
+            Assert.Matches(@"4 RAUL PINO M .* 108 130\.0\s*\n", t);
             Assert.DoesNotContain("TOMAS SOTO", t);
             Assert.DoesNotContain("RESUMEN", t);
             Assert.Equal(0, Imagenes(pdf));
@@ -186,7 +189,9 @@ namespace EvaGrup.Tests
                 Assert.Equal("1|PEDRO VERA|M|Normal|NO", Fila(7));
                 Assert.Equal("2|SOFIA LARA|F|Obesidad|SI", Fila(8));
                 Assert.Equal("3|JUAN MORA|M||SI", Fila(9));
-                Assert.Equal("", Fila(10).Replace("|", ""));
+                Assert.Equal(0d, ws.Cells[10, 18].Value);
+                Assert.Equal("4|RAUL PINO|M||SI", Fila(10));
+                Assert.Equal("", Fila(11).Replace("|", ""));
                 Assert.Equal(4, ep.Workbook.Worksheets["KINDER A"].Dimension.End.Row - 6);
             }
 
@@ -197,10 +202,10 @@ namespace EvaGrup.Tests
                 var cu = ep.Workbook.Worksheets["Cursos"];
                 Assert.Equal("CUARTO B|KINDER A", string.Join("|", new[] { cu.Cells[1, 2].Text, cu.Cells[2, 2].Text }.OrderBy(n => n)));
                 var a = ep.Workbook.Worksheets["Alumnos"];
-                Assert.Equal(7, a.Dimension.End.Row);
-                int f = Enumerable.Range(1, 7).Single(i => a.Cells[i, 2].Text == "SOFIA LARA");
+                Assert.Equal(8, a.Dimension.End.Row);
+                int f = Enumerable.Range(1, 8).Single(i => a.Cells[i, 2].Text == "SOFIA LARA");
                 Assert.Equal("15-03-2015|" + cuarto, a.Cells[f, 6].Text + "|" + a.Cells[f, 10].Text);
-                Assert.Equal(7, ep.Workbook.Worksheets["GruposIntegrantes"].Dimension.End.Row);
+                Assert.Equal(8, ep.Workbook.Worksheets["GruposIntegrantes"].Dimension.End.Row);
             }
         }
     }
