@@ -63,7 +63,6 @@ namespace EvaGrup
         {
             Profesor nuevoProfesor = new Profesor(0, con.RutaExterna);
             nuevoProfesor.ShowDialog();
-            nuevoProfesor.Dispose();
             this.LlenarListadoProfesores();
         }
 
