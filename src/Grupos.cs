@@ -135,11 +135,6 @@ namespace EvaGrup
                     alumno.ShowDialog();
                     alumno.Dispose();
                     Grupos_Load(sender, e);
-
-                    // gridCursos_CellClick ignores its arguments and always reads
-                    // gridCursos.CurrentCell. These args only satisfy the signature.
-                    DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
-                    gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
                 }
 
                 else if (ComboModo.SelectedIndex == 1)
@@ -148,9 +143,6 @@ namespace EvaGrup
                     alumno.ShowDialog();
                     alumno.Dispose();
                     Grupos_Load(sender, e);
-
-                    DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
-                    gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
                 }
 
                 else if (ComboModo.SelectedIndex == 2)
@@ -258,11 +250,9 @@ namespace EvaGrup
                 {
                     if (con.BorrarAlumno(idA, nombreA))
                     {
-                        // Reloading refreshes the head count and keeps this group selected.
+                        // Reloading refreshes the head count, keeps this group selected and lists
+                        // its members.
                         Grupos_Load(sender, e);
-
-                        DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(0, pos);
-                        gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
                     }
                 }
             }
@@ -380,11 +370,8 @@ namespace EvaGrup
                         alumno.ShowDialog();
                         alumno.Dispose();
 
-                        // Reloading keeps this group selected, and the member list refreshed next
-                        // is its list.
+                        // Reloading keeps this group selected and lists its members.
                         Grupos_Load(sender, e);
-                        DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
-                        gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
                     }
                     catch (Exception)
                     {
@@ -407,8 +394,6 @@ namespace EvaGrup
                         alumno.Dispose();
 
                         Grupos_Load(sender, e);
-                        DataGridViewCellEventArgs ee = new DataGridViewCellEventArgs(pos, 0);
-                        gridCursos_CellClick(sender, ee);  // Devuelve a la celda normal
                     }
                     catch (Exception)
                     {
