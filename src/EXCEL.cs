@@ -123,9 +123,9 @@ namespace EvaGrup {
 
             int correlativo = 1;
 
-            Dictionary<string, string> _profesores = con.ListaAlumnos(cod);
+            Dictionary<string, string> _alumnos = con.ListaAlumnos(cod);
 
-            foreach(KeyValuePair<string, string> items in _profesores){
+            foreach(KeyValuePair<string, string> items in _alumnos){
                 string[] _alumno = con.DatosAlumnoPorId(int.Parse(items.Key.ToString()));
 
                 int _sexo = int.Parse(_alumno[2]);
@@ -167,7 +167,7 @@ namespace EvaGrup {
                 int meses = _mdias[0];
 
                 Ninos Nino = new Ninos();
-                Adolescentes Adulto = new Adolescentes();
+                Adolescentes Adolescente = new Adolescentes();
 
                 string nombreAlumno = Util.ObtenerNombre(_alumno[1]);
                 string sexo = "";
@@ -237,17 +237,17 @@ namespace EvaGrup {
                         crec = Nino.CRECIMIENTO;
                     }
                 }else if(_mdias[0] > 60 && _mdias[0] <= 228 && _peso > 0 && _talla > 0){
-                    Adulto.EVALUAR_IMC(_peso, _talla, _mdias[0], _sexo);
-                    Adulto.EVALUAR_TALLA(_talla, _mdias[0], _sexo);
-                    _canal_peso_talla = Adulto.CANAL_IMC;
+                    Adolescente.EVALUAR_IMC(_peso, _talla, _mdias[0], _sexo);
+                    Adolescente.EVALUAR_TALLA(_talla, _mdias[0], _sexo);
+                    _canal_peso_talla = Adolescente.CANAL_IMC;
                     _criterio = "CDC/IMC";
-                    peso_esperado = Adulto.EQ_KG_MEDIA;
-                    talla_esperada = Adulto.PROM_TE;
-                    adec_peso = (Util.ObtenerPorcentaje(double.Parse(_alumno[5], CultureInfo.InvariantCulture), Adulto.PROM_IMC) / 100);
-                    adec_talla = (Util.ObtenerPorcentaje(double.Parse(_alumno[6], CultureInfo.InvariantCulture), Adulto.PROM_TE) / 100);
-                    nut = Adulto.ESTADO;
+                    peso_esperado = Adolescente.EQ_KG_MEDIA;
+                    talla_esperada = Adolescente.PROM_TE;
+                    adec_peso = (Util.ObtenerPorcentaje(double.Parse(_alumno[5], CultureInfo.InvariantCulture), Adolescente.PROM_IMC) / 100);
+                    adec_talla = (Util.ObtenerPorcentaje(double.Parse(_alumno[6], CultureInfo.InvariantCulture), Adolescente.PROM_TE) / 100);
+                    nut = Adolescente.ESTADO;
                     estado = nut;
-                    crec = Adulto.CRECIMIENTO;
+                    crec = Adolescente.CRECIMIENTO;
                 }
 
                 ws.Cells[_fila, 2].Value = correlativo;

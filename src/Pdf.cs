@@ -244,7 +244,7 @@ namespace EvaGrup
 
             // Counts the groups already written, so that a page break is added only between groups
             // and not after the last one. This avoids a blank final page.
-            int others = 0;
+            int procesados = 0;
             // Mode -1 prints each group followed by its own summary. Calling CuadroResumen inside
             // the loop resets the counters, so each summary covers one group only.
             if (OpcTipo == -1)
@@ -256,7 +256,7 @@ namespace EvaGrup
                     // A key of 0 is how ListadoCursos reports that there are no groups. It is
                     // shown as a message row instead of a group.
                     int curso = int.Parse(kvp.Key.ToString());
-                    others++;
+                    procesados++;
                     if (curso == 0)
                     {
                         PdfPTable table1 = new PdfPTable(1);
@@ -276,7 +276,7 @@ namespace EvaGrup
                         if (resumen)
                             CuadroResumen();
 
-                        if (others < CantidadCursos)
+                        if (procesados < CantidadCursos)
                             doc.NewPage();
                     }
                 }
@@ -303,7 +303,7 @@ namespace EvaGrup
                 foreach (KeyValuePair<String, String> kvp in cursos)
                 {
                     int curso = int.Parse(kvp.Key.ToString());
-                    others++;
+                    procesados++;
                     // With no groups at all, mode 0 closes the document with its title only and
                     // shows a warning.
                     if (curso == 0)
@@ -319,7 +319,7 @@ namespace EvaGrup
                         OpcTipo = curso;
                         ResumenGrupoCurso();
 
-                        if (others < CantidadCursos)
+                        if (procesados < CantidadCursos)
                             doc.NewPage();
                     }
                 }
@@ -574,11 +574,11 @@ namespace EvaGrup
                     DateTime _FNAC = new DateTime(int.Parse(FNAC[2]), int.Parse(FNAC[1]), int.Parse(FNAC[0]));
                     DateTime _FCON = new DateTime(int.Parse(FCON[2]), int.Parse(FCON[1]), int.Parse(FCON[0]));
 
-                    // Index 0 of the result is used as the total age in months: it drives the age
-                    // bands and the "Meses" column despite the variable name dias. Indices 3, 2
-                    // and 1 are read as years, months and days.
+                    // Index 0 of the result is the total age in months: it drives the age bands
+                    // and the "Meses" column. Indices 3, 2 and 1 are read as years, months and
+                    // days.
                     int[] edad = Util.ObtenerMeses(_FNAC, _FCON);
-                    int dias = edad[0];
+                    int meses = edad[0];
                     // Two evaluators exist. Ninos covers children up to 60 months and Adolescentes
                     // covers older ones. Only the one matching the age band below is used.
                     Ninos EvaNino = new Ninos();
@@ -684,11 +684,11 @@ namespace EvaGrup
                     String str_Tratamiento = "Ausente";
                     // Under 12 months, a weight-for-age evaluation runs only if there is a weight
                     // and the height is between 45 and 110 cm.
-                    if (dias < 12)
+                    if (meses < 12)
                     {
                         if (peso > 0 && talla >= 45 && talla <= 110)
                         {
-                            EvaNino.EVALUAR_NINO_0_A_11_MESES(peso, talla, dias, sexo);
+                            EvaNino.EVALUAR_NINO_0_A_11_MESES(peso, talla, meses, sexo);
 
                             str_Canal = EvaNino.CANAL_PE;
                             str_Criterio = EvaNino.CRITERIO;
@@ -715,13 +715,13 @@ namespace EvaGrup
                             str_EST_CREC = EvaNino.CRECIMIENTO;
                         }
                     }
-                    else if (dias >= 12 && dias <= 60)
+                    else if (meses >= 12 && meses <= 60)
                     {
                         // From 12 to 60 months the weight-for-height channel is shown, and again
                         // only if there is a weight and the height is between 65 and 120 cm.
                         if (peso > 0 && talla >= 65 && talla <= 120)
                         {
-                            EvaNino.EVALUAR_NINO_12_60_MESES(peso, talla, dias, sexo);
+                            EvaNino.EVALUAR_NINO_12_60_MESES(peso, talla, meses, sexo);
 
                             str_Canal = EvaNino.CANAL_PT;
                             str_Criterio = EvaNino.CRITERIO;
@@ -743,10 +743,10 @@ namespace EvaGrup
                             str_EST_CREC = EvaNino.CRECIMIENTO;
                         }
                     }
-                    else if (dias > 60 && dias <= 228 && peso > 0 && talla > 0)
+                    else if (meses > 60 && meses <= 228 && peso > 0 && talla > 0)
                     {
-                        EvaAdolescente.EVALUAR_IMC(peso, talla, dias, sexo);
-                        EvaAdolescente.EVALUAR_TALLA(talla, dias, sexo);
+                        EvaAdolescente.EVALUAR_IMC(peso, talla, meses, sexo);
+                        EvaAdolescente.EVALUAR_TALLA(talla, meses, sexo);
 
                         str_Canal = EvaAdolescente.CANAL_IMC;
                         str_Criterio = "CDC/IMC";
@@ -792,9 +792,9 @@ namespace EvaGrup
                     // OpcEdad 1 keeps children aged 60 months or less, and 2 keeps older ones.
                     // These filters run after the row is built, and a skipped child does not
                     // advance fila.
-                    if (OpcEdad == 1 && dias > 60)
+                    if (OpcEdad == 1 && meses > 60)
                         continue;
-                    else if (OpcEdad == 2 && dias <= 60)
+                    else if (OpcEdad == 2 && meses <= 60)
                         continue;
 
                     // Repeats the sex filter in the form "OpcSexo 2 drops code 1". It is kept
@@ -819,14 +819,14 @@ namespace EvaGrup
                     {
                         if (sexo == 1)
                         {
-                            if (dias <= 60)
+                            if (meses <= 60)
                                 AUSENTE_HOMBRE_1++;
                             else
                                 AUSENTE_HOMBRE_2++;
                         }
                         else
                         {
-                            if (dias <= 60)
+                            if (meses <= 60)
                                 AUSENTE_MUJER_1++;
                             else
                                 AUSENTE_MUJER_2++;
@@ -996,7 +996,7 @@ namespace EvaGrup
                     // A status outside these lists is counted only in the sex total.
                     if (sexo == 1)
                     {
-                        if (dias <= 60)
+                        if (meses <= 60)
                         {
                             HOMBRES_1++;
                             if (str_Tratamiento == "Desnutrición")
@@ -1029,7 +1029,7 @@ namespace EvaGrup
                     }
                     else
                     {
-                        if (dias <= 60)
+                        if (meses <= 60)
                         {
                             MUJERES_1++;
                             if (str_Tratamiento == "Desnutrición")
