@@ -36,7 +36,7 @@ namespace EvaGrup {
             this.CantidadCursos = _cursos.Count;
 
             foreach(KeyValuePair<string, string> items in _cursos){
-                int cod = int.Parse(items.Key.ToString());
+                int cod = int.Parse(items.Key);
                 if(cod == 0){
                     main.CambiarTexto("Error: no hay datos para procesar");
                     MessageBox.Show("No existen grupos para procesar para el establecimiento seleccionado.", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -126,7 +126,7 @@ namespace EvaGrup {
             Dictionary<string, string> _alumnos = con.ListaAlumnos(cod);
 
             foreach(KeyValuePair<string, string> items in _alumnos){
-                string[] _alumno = con.DatosAlumnoPorId(int.Parse(items.Key.ToString()));
+                string[] _alumno = con.DatosAlumnoPorId(int.Parse(items.Key));
 
                 int _sexo = int.Parse(_alumno[2]);
                 double _peso = 0, _talla = 0;
@@ -164,7 +164,6 @@ namespace EvaGrup {
                 DateTime dt_nac = new DateTime(int.Parse(_fecha_nac[2]), int.Parse(_fecha_nac[1]), int.Parse(_fecha_nac[0]));
                 DateTime dt_eva = new DateTime(int.Parse(_fecha_eva[2]), int.Parse(_fecha_eva[1]), int.Parse(_fecha_eva[0]));
                 int[] _mdias = Util.ObtenerMeses(dt_nac, dt_eva);
-                int meses = _mdias[0];
 
                 Ninos Nino = new Ninos();
                 Adolescentes Adolescente = new Adolescentes();

@@ -136,8 +136,7 @@ namespace EvaGrup
 
             ep.Workbook.Worksheets.Add("GruposEncargados");
             ExcelWorksheet gp = ep.Workbook.Worksheets[6];
-            Dictionary<int, int> grupoProfesor;
-            grupoProfesor = con.ListadoCursosProfesor();
+            Dictionary<int, int> grupoProfesor = con.ListadoCursosProfesor();
             main.CambiarTexto("Procesando información de los grupos...");
             foreach (KeyValuePair<int, int> g in grupoProfesor)
             {

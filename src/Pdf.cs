@@ -157,13 +157,11 @@ namespace EvaGrup
                 Titulo = "LISTADO SIN EVALUACIÓN PARA " + datosEstablecimiento[1].ToUpper();
                 // A different page event helper is attached for the portrait absent listing. It
                 // has to be set before doc.Open so that it also runs for the first page.
-                EvaGrup.PageEventHelper2 PageEventHelper = new EvaGrup.PageEventHelper2();
-                writer.PageEvent = PageEventHelper;
+                writer.PageEvent = new PageEventHelper2();
             }
             else
             {
-                EvaGrup.PageEventHelper PageEventHelper = new EvaGrup.PageEventHelper();
-                writer.PageEvent = PageEventHelper;
+                writer.PageEvent = new PageEventHelper();
             }
 
             doc.AddAuthor("EvaGrup© versión " + Application.ProductVersion);
@@ -255,7 +253,7 @@ namespace EvaGrup
                 {
                     // A key of 0 is how ListadoCursos reports that there are no groups. It is
                     // shown as a message row instead of a group.
-                    int curso = int.Parse(kvp.Key.ToString());
+                    int curso = int.Parse(kvp.Key);
                     procesados++;
                     if (curso == 0)
                     {
@@ -302,7 +300,7 @@ namespace EvaGrup
                 CantidadCursos = cursos.Count;
                 foreach (KeyValuePair<String, String> kvp in cursos)
                 {
-                    int curso = int.Parse(kvp.Key.ToString());
+                    int curso = int.Parse(kvp.Key);
                     procesados++;
                     // With no groups at all, mode 0 closes the document with its title only and
                     // shows a warning.
@@ -533,7 +531,7 @@ namespace EvaGrup
                 Dictionary<string, string> alumnosCursos = con.ListaAlumnos(OpcTipo);
                 foreach (KeyValuePair<String, String> kvp in alumnosCursos)
                 {
-                    String[] datosAlumno = con.DatosAlumnoPorId(int.Parse(kvp.Key.ToString()));
+                    String[] datosAlumno = con.DatosAlumnoPorId(int.Parse(kvp.Key));
 
                     Double peso = 0;
                     Double talla = 0;
@@ -1099,7 +1097,7 @@ namespace EvaGrup
             Dictionary<string, string> alumnosCursos = con.ListaAlumnos(OpcTipo);
             foreach (KeyValuePair<String, String> kvp in alumnosCursos)
             {
-                String[] datosAlumno = con.DatosAlumnoPorId(int.Parse(kvp.Key.ToString()));
+                String[] datosAlumno = con.DatosAlumnoPorId(int.Parse(kvp.Key));
 
                 int sexo = int.Parse(datosAlumno[2]);
                 // Both fields are parsed with no empty check, so here they must hold numeric text
@@ -1820,7 +1818,7 @@ namespace EvaGrup
                 CantidadCursos = cursos.Count;
                 foreach (KeyValuePair<String, String> kvp in cursos)
                 {
-                    int curso = int.Parse(kvp.Key.ToString());                    
+                    int curso = int.Parse(kvp.Key);                    
                     // A key of 0 from ListadoCursos is the "no groups" marker and produces a
                     // message row.
                     if (curso == 0)
