@@ -7,7 +7,7 @@ using static EvaGrup.Tests.Base;
 namespace EvaGrup.Tests
 {
     /// <summary>
-    /// The DATOS dialogs (issue 5) driven through their controls and handlers, read back through Conexion.
+    /// The DATOS dialogs driven through their controls and handlers, read back through Conexion.
     /// </summary>
     [Collection("ui")]
     public class DatosTests
